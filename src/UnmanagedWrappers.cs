@@ -3,7 +3,6 @@ namespace FusionInterop
 	using System;
 	using System.Runtime.CompilerServices;
 	using System.Runtime.InteropServices;
-	using NationalInstruments.LabVIEW;
 
 
 	/// <summary>
@@ -31,6 +30,18 @@ namespace FusionInterop
 		GAC = 2,
 		/// <summary>ZAP</summary>
 		ZAP = 1
+	}
+
+	[ComImport, Guid("21B8916C-F28E-11D2-A473-00C04F8EF448"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+	internal interface IAssemblyEnum
+	{
+		// Methods
+		[PreserveSig] int GetNextAssembly(IntPtr pvReserved, out IAssemblyName ppName, int dwFlags);
+	}
+
+	[ComImport, Guid("CD193BC0-B4BC-11D2-9833-00C04FC31D2E"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+	internal interface IAssemblyName
+	{
 	}
 }
 
