@@ -1,9 +1,9 @@
-/* Stands in for fusion.dll; reads the caches under FUSION_ROOT. */
+/* Stands in for fusion.dll; reads caches under FUSION_ROOT. */
 #include <glob.h>
 #include <stdio.h>
 #include <stdlib.h>
 
-typedef struct { void **vtbl; glob_t found; } Enum;
+typedef struct { void **vtbl; size_t left; } Enum;
 
 static int QueryInterface(void *self, void *iid, void **out) { *out = self; return 0; }
 static int AddRef(void *self) { return 1; }
@@ -11,9 +11,9 @@ static void *name_vtbl[] = { QueryInterface, AddRef, AddRef }, *name_object = na
 
 static int GetNextAssembly(Enum *self, void *reserved, void ***ppName, int flags)
 {
-	if (!self->found.gl_pathc)
+	if (!self->left)
 		return 1;
-	self->found.gl_pathc--;
+	self->left--;
 	*ppName = &name_object;
 	return 0;
 }
@@ -28,6 +28,7 @@ int CreateAssemblyEnum(Enum **ppEnum, void *unk, void *name, int flags, void *re
 			&& glob(path, GLOB_ERR | GLOB_APPEND, NULL, &found) == GLOB_ABORTED)
 			return 0x80070003;
 	*ppEnum = malloc(sizeof(Enum));
-	**ppEnum = (Enum){ enum_vtbl, found };
+	**ppEnum = (Enum){ enum_vtbl, found.gl_pathc };
+	globfree(&found);
 	return 0;
 }
